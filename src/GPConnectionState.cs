@@ -1,0 +1,15 @@
+using UnityEngine;
+
+
+
+
+
+public enum GPConnectionState {
+	/// <summary>
+	/// STATE_UNCONFIGURED is 0, so it is the default.
+	/// </summary>
+	STATE_UNCONFIGURED,
+	STATE_DISCONNECTED,
+	STATE_CONNECTING,
+	STATE_CONNECTED
+}

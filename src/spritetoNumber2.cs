@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// Hundreds digit of the current score, read from the statics set in spritetoNumber.
+/// </summary>
+public class spritetoNumber2 : MonoBehaviour {
+
+	public Sprite[] array;
+	public int scoreUnits;
+	public int levelno;
+	public int number;
+	private int numberOfDigits;
+	private int firstdigit;
+	private char lastdigit;
+	private int ones;
+
+	// Use this for initialization
+	void Start () {
+	
+	//Screen Position Based on Screen Resolution
+	if(Camera.main.aspect >= 0.75f){
+	gameObject.transform.position = new Vector3(gameObject.transform.position.x - 0.011f ,gameObject.transform.position.y , 
+	gameObject.transform.position.z);
+	}
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	scoreUnits = TouchControl.score;
+	
+	// hundreds is a multiple of 100, so /100 gives 0 to 9; for 347 that is index 3.
+	this.GetComponent<SpriteRenderer>().sprite =  array[spritetoNumber.hundreds/100];
+	
+	
+	}
+	
+	
+}
