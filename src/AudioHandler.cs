@@ -22,12 +22,12 @@ public class AudioHandler : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Logs only; no clip is played here.
+	/// Plays the shot sound once over whatever the source is playing.
 	/// </summary>
 	public void revolverSound()
 	{
 		Debug.Log ("inGameAudio");
-		
+		audio.PlayOneShot (revolver);
 	}
 	// Update is called once per frame
 	void Update () {

@@ -50,7 +50,12 @@ public class SelectedButton : MonoBehaviour
     static bool IsInited = false;
 
 	void Awake(){
-
+		if (!IsInited) {
+			IsInited = true;
+			AndroidInAppPurchaseManager.ActionProductPurchased += OnProductPurchased;
+			AndroidInAppPurchaseManager.ActionBillingSetupFinished += OnBillingConnected;
+			AndroidInAppPurchaseManager.instance.connect();
+		}
 	}
 
 	void Start ()

@@ -11,6 +11,7 @@ public class SocialSharing : MonoBehaviour {
 		SA_Singleton<SPFacebook>.instance.OnInitCompleteAction += OnInit;
 		SA_Singleton<SPFacebook>.instance.OnFocusChangedAction += OnFocusChanged;
 		SA_Singleton<SPFacebook>.instance.OnAuthCompleteAction += OnAuth;
+		SA_Singleton<SPFacebook>.instance.OnPostingCompleteAction += OnPost;
 
 		SA_Singleton<SPFacebook>.instance.Init ();
 

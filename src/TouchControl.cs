@@ -616,6 +616,7 @@ public void RightButton()
             msgInt = 2;
             GameOver();
             BanditAnim1.isGameOver1 = true;
+            SheriffAnim.isGameOver2 = true;
 
         }
         // During the tutorial, shooting the sheriff only plays the sheriff animation and does not
@@ -748,6 +749,7 @@ public void LeftButton()
             msgInt = 2;
             GameOver();
             BanditAnim1.isGameOver1 = true;
+            SheriffAnim.isGameOver2 = true;
 
         }
 

@@ -86,7 +86,7 @@ public class currentScore : MonoBehaviour {
 			if (GameTotalScore >= 7500)
 			{
 				lightsaberlock = false;
-				PlayerPrefs.SetInt("LightSaberLock", 1);
+				PlayerPrefs.SetInt("LightsaberLock", 1);
 			}
 			if (GameTotalScore >= 10000)
 			{

@@ -89,7 +89,7 @@ public class highScore : MonoBehaviour {
 		if (highScored >= 350)
 		{
 			currentScore.lightsaberlock = false;
-			PlayerPrefs.SetInt("LightSaberLock", 1);
+			PlayerPrefs.SetInt("LightsaberLock", 1);
 		}
 		
 		if (highScored >= 500)
