@@ -66,6 +66,38 @@ public abstract class Play : IDisposable
 		Assert.Null (Program.Command (path + " " + message));
 	}
 
+	/// <summary>
+	/// world3 from the menu's play button, 0.5 s on: the round is running.
+	/// </summary>
+	protected static TouchControl StartRound ()
+	{
+		Load ("world3");
+		Wait (0.05f);
+		Tap ("PlayButton", "playGame");
+		Wait (0.5f);
+		return Get<TouchControl> ("TouchControl");
+	}
+
+	/// <summary>
+	/// Puts a figure at the front of the queue: side 1 (left) or 2 (right), kind 1 (bandit) or
+	/// 4 (sheriff).
+	/// </summary>
+	protected static void Front (TouchControl round, int side, int kind)
+	{
+		SetField (round, "pos1", side);
+		SetField (round, "pos1obj", kind);
+	}
+
+	/// <summary>
+	/// A wrong tap, then the wait until the game-over panel is up.
+	/// </summary>
+	protected static void LoseRound (TouchControl round)
+	{
+		Front (round, 1, 1);
+		Tap ("RightButton", "RightButton");
+		Wait (3.2f);
+	}
+
 	protected static GameObject Get (string path)
 	{
 		GameObject shown = GameObject.Find (path);
