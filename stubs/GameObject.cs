@@ -19,7 +19,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return (Transform)components [0]; } }
-		public GameObject gameObject { get { return this; } }
 		public AudioSource audio { get { return GetComponent<AudioSource> (); } }
 		public bool activeSelf { get { return activeSelfState; } }
 
@@ -63,7 +62,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Calls the named method on every component that has one; true when one did.
+		/// Calls the named method on every component that has one; with none, logs an error unless
+		/// no receiver is required.
 		/// </summary>
 		public void SendMessage (string methodName, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
