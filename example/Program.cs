@@ -71,7 +71,7 @@ public static class Program
 	/// <summary>
 	/// The shown object of that name or path, else the hidden one.
 	/// </summary>
-	static GameObject Find (string path)
+	public static GameObject Find (string path)
 	{
 		GameObject shown = GameObject.Find (path);
 		return shown != null ? shown : Host.Find (path);

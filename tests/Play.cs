@@ -100,8 +100,7 @@ public abstract class Play : IDisposable
 
 	protected static GameObject Get (string path)
 	{
-		GameObject shown = GameObject.Find (path);
-		return shown != null ? shown : Host.Find (path);
+		return Program.Find (path);
 	}
 
 	protected static T Get<T> (string path) where T : Component
