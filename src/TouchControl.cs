@@ -576,6 +576,11 @@ public void RightButton()
     {
      
      
+        // Until the queued Shuffle has run, slot 1 still holds the figure just judged.
+        if (IsInvoking("Shuffle"))
+        {
+            return;
+        }
         // Calling stop before play restarts the clip from the start, even if it is still playing
         // from the previous tap.
         gunAnimRight.stop();
@@ -739,6 +744,10 @@ public void Green1Transform()
 public void LeftButton()
     {
 
+        if (IsInvoking("Shuffle"))
+        {
+            return;
+        }
         gunAnimLeft.stop();
         gunAnimLeft.play();
 
@@ -834,6 +843,10 @@ public void LeftButton()
 /// </summary>
 public void CenterButton()
     {
+        if (IsInvoking("Shuffle"))
+        {
+            return;
+        }
         Debug.Log("Center button called");
         rightFire = false;
         leftFire = false;

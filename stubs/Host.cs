@@ -33,6 +33,7 @@ namespace UnityEngine
 			public long order;
 			public MonoBehaviour owner;
 			public Action action;
+			public string method;
 		}
 
 		/// <summary>
@@ -121,9 +122,20 @@ namespace UnityEngine
 			return received;
 		}
 
-		internal static void Schedule (float delay, MonoBehaviour owner, Action action)
+		internal static void Schedule (float delay, MonoBehaviour owner, Action action, string method = null)
 		{
-			timers.Add (new Timer { due = Time.clock + delay, order = order++, owner = owner, action = action });
+			timers.Add (new Timer { due = Time.clock + delay, order = order++, owner = owner, action = action, method = method });
+		}
+
+		/// <summary>
+		/// Whether an Invoke of the named method on the script is still to come.
+		/// </summary>
+		internal static bool Pending (MonoBehaviour owner, string method)
+		{
+			foreach (Timer t in timers)
+				if (t.owner == owner && t.method == method && !Gone (owner))
+					return true;
+			return false;
 		}
 
 		/// <summary>

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.MonoBehaviour: a script on a GameObject, woken, started and updated by
-// the game loop (Host), with Invoke, coroutines and print.
+// the game loop (Host), with Invoke, IsInvoking, coroutines and print.
 using System.Collections;
 
 namespace UnityEngine
@@ -17,7 +17,12 @@ namespace UnityEngine
 			Host.Schedule (time, this, () => {
 				if (!Host.Call (this, methodName))
 					Debug.LogError ("Trying to Invoke method: " + GetType ().Name + "." + methodName + " couldn't be called.");
-			});
+			}, methodName);
+		}
+
+		public bool IsInvoking (string methodName)
+		{
+			return Host.Pending (this, methodName);
 		}
 
 		public Coroutine StartCoroutine (IEnumerator routine)

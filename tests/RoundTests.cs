@@ -31,10 +31,18 @@ public class RoundTests : Play
 		Tap ("LeftButton", "LeftButton");
 		Assert.Equal (2, TouchControl.score);
 		Assert.Contains ("continue", Log);
+		Wait (0.1f);
 		Front (round, 2, 1);
+		object next = Field (round, "pos2");
 		Tap ("RightButton", "RightButton");
 		Assert.Equal (3, TouchControl.score);
+		// Taps before the queue has moved up are not judged against the same figure again.
+		Tap ("RightButton", "RightButton");
+		Tap ("LeftButton", "LeftButton");
+		Assert.Equal (3, TouchControl.score);
 		Assert.False (TouchControl.gameover2);
+		Wait (0.1f);
+		Assert.Equal (next, Field (round, "pos1"));
 	}
 
 	[Fact]
@@ -138,6 +146,7 @@ public class RoundTests : Play
 		Front (round, 2, 4);
 		Tap ("CenterButton", "CenterButton");
 		Assert.Equal (1, TouchControl.score);
+		Wait (0.1f);
 		Front (round, 2, 1);
 		Tap ("CenterButton", "CenterButton");
 		Assert.Equal ("gameover", Application.loadedLevelName);
