@@ -117,6 +117,8 @@ public class leftSelect : MonoBehaviour {
 			bulkRight.SetActive (false);
 		}
 		if (loadgame.weaponInt == 8) {
+			bulkLeft.SetActive (true);
+			bulkRight.SetActive (true);
 			thorLeft.SetActive (false);
 			thorRight.SetActive (false);
 		}
