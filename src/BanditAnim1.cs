@@ -72,11 +72,12 @@ public class BanditAnim1 : MonoBehaviour {
 			PayAnim1();
 			isGameOver1 = false;		
 		}
-		// In the tutorial, oneTime stops this branch after fDelay runs, but it can queue several
-		// fDelay calls during the 0.5 s before that.
+		// In the tutorial, oneTime stops this branch once fDelay is queued, until the next
+		// sheriff shot sets it back to 0.
 		if (isGameOver1 && TouchControl.tutorial && oneTime == 0) {
 			anim.SetBool ("death", true);
 			Invoke ("fDelay", 0.5f);
+			oneTime = 1;
 		}
 	}
 
