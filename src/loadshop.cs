@@ -52,7 +52,7 @@ public class loadshop : MonoBehaviour {
 		// Subscribe before submitting so the result event is caught; the handler then unsubscribes
 		// itself.
 		GooglePlayManager.ActionScoreSubmited+=OnScoreSubmited;
-		SA_Singleton<GooglePlayManager>.instance.SubmitScoreById(LeaderboardID, TouchControl.score);
+		SA_Singleton<GooglePlayManager>.instance.SubmitScoreById(LeaderboardID, tempCurrentScore);
 		Debug.Log("Show Leaderboard");
 		SA_Singleton<GooglePlayManager>.instance.ShowLeaderBoardById(LeaderboardID);
 	
