@@ -145,7 +145,7 @@ public class SelectedButton : MonoBehaviour
 			Debug.Log ("Take me to FB Page");
 			buttonClickable2 = true;
 			PlayerPrefs.SetInt("BulkLock", 1);
-			currentScore.bulklock = true;
+			currentScore.bulklock = false;
 			PlayerPrefs.SetInt ("Weapon", 8);
 			Application.OpenURL("http://facebook.com/alvarollc");
 
