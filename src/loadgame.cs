@@ -58,7 +58,7 @@ public class loadgame : MonoBehaviour {
 	public GameObject knifeRight;
 	
 	
-	public float aspectRatio  = Screen.width /Screen.height;
+	public float aspectRatio  = (float)Screen.width /Screen.height;
 	public SceneHandler _scenehandler;
 	
 	public GameObject playSound;
@@ -76,9 +76,8 @@ public class loadgame : MonoBehaviour {
        
         if (connectCount == 0)
         {
-            connectCount = 1;
-            // Delayed by a second, and set to 1 first so reloading the scene in the meantime
-            // cannot start a second sign-in.
+            // Delayed by a second. A scene reload in the meantime cancels this Invoke, and the
+            // new menu queues its own, so one sign-in still starts.
             Invoke("GLogin", 1f);
            
         }
@@ -87,6 +86,7 @@ public class loadgame : MonoBehaviour {
     void GLogin()
 	{
         
+		connectCount = 1;
 		// Subscribe before connect so the result event is not missed.
 		GooglePlayConnection.ActionConnectionResultReceived+=OnAuthFinished;
 		SA_Singleton<GooglePlayConnection>.instance.connect();
@@ -96,6 +96,7 @@ public class loadgame : MonoBehaviour {
     void OnAuthFinished(GooglePlayConnectionResult res) 
 	{
           
+		GooglePlayConnection.ActionConnectionResultReceived -= OnAuthFinished;
 		if (res.IsSuccess) 
 		{
             
